@@ -111,8 +111,8 @@ public class FishController : MonoBehaviour {
 	}
 
 	void OnTriggerStay2D(Collider2D col) {
-		// A catch scores only while the line is moving down and overlapping the Xo object.
-		if(col.gameObject.tag == "Xo" && luoicau.status == LuoiCauManager.STATUS.DOWN) {
+		// A catch scores when it reaches the Xo object while the line rests.
+		if(col.gameObject.tag == "Xo" && luoicau.status == LuoiCauManager.STATUS.IDLE) {
 			GamePlayScript.score += score;
 			if(throwSound != null) 
 				AudioSource.PlayClipAtPoint(throwSound, this.transform.position);

@@ -14,6 +14,7 @@ public class GameManager : MonoBehaviour
 
     public GameObject WinnerEffect;
     public GameObject QuitDialog;
+    public GameObject HomeDialog;
 
     private static AudioSource myAu;
 
@@ -64,6 +65,8 @@ public class GameManager : MonoBehaviour
     {
         if (_HomeDialog == null)
         {
+            GameObject prefab = FindObjectOfType<GameManager>().HomeDialog;
+            _HomeDialog = (GameObject)Instantiate(prefab, prefab.transform.position, prefab.transform.rotation);
         }
     }
 
@@ -79,14 +82,17 @@ public class GameManager : MonoBehaviour
     }
     public static void ShowBanner()
     {
+        MyAdsManager.ShowBanner();
     }
 
     public static void HideBanner()
     {
+        MyAdsManager.HideBanner();
     }
 
     public static void ShowInterStitial()
     {
+        MyAdsManager.ShowInterStitial();
     }
 
     public static void playGoodSound()

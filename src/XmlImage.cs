@@ -83,6 +83,10 @@ public class XmlImage : MonoBehaviour {
 
     }
 
+    void OnMouseDown() {
+        gotoLink();
+    }
+
     void DestroyXmlImage() {
         Destroy(gameObject);
     }
