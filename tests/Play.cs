@@ -8,12 +8,18 @@ using Xunit;
 // Plays the game through the example's scenes, as a player would.
 static class Play
 {
-    // From Intro to the menu.
-    public static void Menu()
+    // A new run at Intro, before its first frame.
+    public static void Intro()
     {
         UnityEngine.Random.seed = 1;
         Scenes.Register();
         Host.Start("Intro");
+    }
+
+    // From Intro to the menu.
+    public static void Menu()
+    {
+        Intro();
         Host.Wait(3.2f);
         Assert.Equal("Menu", Application.loadedLevelName);
     }

@@ -24,8 +24,7 @@ public class PromoTests
         File.Delete(path);
         if (content != "")
             File.WriteAllText(path, content);
-        Scenes.Register();
-        Host.Start("Intro");
+        Play.Intro();
         GameObject ads = Play.Find("LoadAdsApp");
         ads.GetComponent<TestConnect>().url = ads.GetComponent<LoadXmlImage>().url = new System.Uri(path).AbsoluteUri;
         Host.Wait(3.2f);

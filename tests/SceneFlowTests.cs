@@ -6,8 +6,7 @@ public class SceneFlowTests
     [Fact]
     public void TheIntroLeadsToTheMenuWhoseButtonsLoadThroughLoadingOrDirectly()
     {
-        Scenes.Register();
-        Host.Start("Intro");
+        Play.Intro();
         Host.Wait(2.9f);
         Assert.Equal("Intro", Application.loadedLevelName);
         Host.Wait(0.2f);

@@ -27,8 +27,7 @@ public class SoundTests
     [Fact]
     public void MusicCheersAndEffectSoundsPlayAndDriveTheAnimator()
     {
-        Scenes.Register();
-        Host.Start("Intro");
+        Play.Intro();
         Host.Wait(1.4f);
         Assert.DoesNotContain("sound: introSound", Host.Printed);
         Host.Wait(0.2f);
