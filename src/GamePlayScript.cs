@@ -98,8 +98,8 @@ public class GamePlayScript : MonoBehaviour {
 			// LevelFish n picks from the first n fish types; Random.Range(0,0) returns 0.
 			SpawnFish(fishs[Random.Range(0, LevelFish)], true);
 		}
-		// LevelFish rises by at most one per frame and stops at fishs.Length - 1.
-		if(LevelFish < fishs.Length - 1 && LevelFish < (score / FISH_LEVEL_STEP)) {
+		// LevelFish rises by at most one per frame and stops at fishs.Length, so every type spawns.
+		if(LevelFish < fishs.Length && LevelFish < (score / FISH_LEVEL_STEP)) {
 			LevelFish++;
 		}
 	}

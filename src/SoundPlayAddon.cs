@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Plays a sound after delayTime on start, on touch, or on destroy, and can drive an animator for
-/// the length of the clip.
+/// Plays a sound after delayTime on start or on touch, or at once on destroy, and can drive an
+/// animator for the length of the clip.
 /// </summary>
 public class SoundPlayAddon : MonoBehaviour {
     public enum PLAYMODE
@@ -49,7 +49,8 @@ public class SoundPlayAddon : MonoBehaviour {
     {
         if (playOnDel)
         {
-            play();
+            // An Invoke never runs on a destroyed object, so this one plays without the delay.
+            doAction();
         }
     }
 

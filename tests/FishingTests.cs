@@ -75,6 +75,7 @@ public class FishingTests
         GamePlayScript.score = 45;
         Host.Wait(1);
         Assert.Equal(10, Play.Count("Fish1(Clone)") + Play.Count("Fish2(Clone)"));
+        Assert.NotEqual(0, Play.Count("Fish2(Clone)"));
         Assert.Equal(2, Play.Count("Bomb(Clone)"));
         Assert.Equal(1, Play.Count("Shark(Clone)"));
     }

@@ -230,10 +230,10 @@ namespace UnityEngine
     {
         internal bool awoken, started;
 
-        // Runs on scaled time, even when the object is destroyed meanwhile.
+        // Runs on scaled time, unless the script is destroyed meanwhile.
         public void Invoke(string methodName, float time)
         {
-            Host.After(time, () => Host.Call(this, methodName, null));
+            Host.After(time, () => { if (!destroyed) Host.Call(this, methodName, null); });
         }
 
         public void StartCoroutine(IEnumerator routine)
