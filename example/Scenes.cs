@@ -158,7 +158,6 @@ public static class Scenes
         Manager();
         ChangeSpriteByMode dialogs = Make("Dialogs", 0, 0).AddComponent<ChangeSpriteByMode>();
         dialogs.Dialog = Make("Dialog", 3, 1, "DQuan").GetComponent<SpriteRenderer>();
-        dialogs.Dialog.gameObject.AddComponent<Animator>();
         dialogs.IDialog = Make("IDialog", 3, 0, "IQuan").GetComponent<SpriteRenderer>();
         ItemSelect[] items = { Make("Item1", -4, -2, "item1", 0.4f).AddComponent<ItemSelect>(), Make("Item2", -2.5f, -2, "item2", 0.4f).AddComponent<ItemSelect>() };
         GameObject effects = Make("EffectGroup", 0, 0);

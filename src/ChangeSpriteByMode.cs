@@ -27,7 +27,6 @@ public class ChangeSpriteByMode : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(ItemSelect.mode != lastMode){
-			Animator anim = Dialog.GetComponent<Animator>();
 			switch (ItemSelect.mode){
 			case ItemSelect.MODE.MU:
 				Dialog.sprite = DMu;

@@ -8,9 +8,6 @@ public class Tsst : MonoBehaviour {
 
 
 
-    /// <summary>
-    /// Not read by any shown code.
-    /// </summary>
     private float lobHeight = 3f;
     private float lobTime = 10f;
 
