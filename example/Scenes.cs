@@ -1,5 +1,5 @@
 // The scenes that the scripts are made for, laid out in code as Unity would load them: only the
-// objects that the scripts look up or that a job needs, with inspector values set as a scene sets
+// objects that the scripts look up or that play needs, with inspector values set as a scene sets
 // them, blank placeholder sprites and clips named after their fields, and empty arrays where a
 // scene leaves a list empty.
 using System;
